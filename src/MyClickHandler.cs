@@ -83,6 +83,11 @@ public class MyClickHandler : MonoBehaviour
 		
 	}
 
+	public virtual void OnMouseDown ()
+	{
+		StartCoroutine_Auto(OnLeftClick());
+	}
+
 	public static void ReportThisScreen (string strScreen)
 	{
 		//if Analytics component exists then
