@@ -15,8 +15,6 @@ public class DiceVal : MonoBehaviour
 		if (rigidbody.IsSleeping()) {
 			intTimer ++;
 			
-			// The counter is never reset while the die moves, so sleeping steps from earlier rests
-			// add up toward 30.
 			if(intTimer == 30){
 				intTimer = 0;
 				
@@ -47,6 +45,8 @@ public class DiceVal : MonoBehaviour
 				
 			}
 		}
+		else
+			intTimer = 0;
 	}
 	
 	/// <summary>
