@@ -161,9 +161,7 @@ namespace UnityEngine
 		public static void Start (int intLevel)
 		{
 			foreach (GameObject obj in lstObjects)
-				obj.blnDestroyed = true;
-			lstObjects.Clear();
-			lstCoroutines.Clear();
+				obj.blnKept = false;
 			setKeys.Clear();
 			blnQuit = false;
 			strURL = null;
@@ -205,6 +203,8 @@ namespace UnityEngine
 			foreach (GameObject obj in lstObjects.ToArray())
 				if (!obj.blnKept) {
 					obj.blnDestroyed = true;
+					foreach (Component component in obj.lstComponents)
+						component.blnDestroyed = true;
 					lstObjects.Remove(obj);
 				}
 			lstCoroutines.RemoveAll(coroutine => coroutine.owner.gameObject.blnDestroyed);
