@@ -1,6 +1,7 @@
 // The start: plays the Unity player's part. It starts at level 0, then reads one action a line from
 // standard input: an object's name clicks it, Escape presses that key. After each it runs frames until the
-// game waits for a player again and prints the level and, on the board, the square of each active piece.
+// game waits for a player again and prints the level and, on the board, the square of each active piece
+// and the die's last face.
 using System;
 using UnityEngine;
 
@@ -42,12 +43,12 @@ public static class Program
 	{
 		string strReport = "Level " + Application.loadedLevel;
 		int[] intScores = { SnakesAndLadders.intP1Score, SnakesAndLadders.intP2Score, SnakesAndLadders.intP3Score, SnakesAndLadders.intP4Score };
-		if (Application.loadedLevel == 3)
+		if (Application.loadedLevel == 3) {
 			for (int intPlayer = 1; intPlayer <= 4; intPlayer++)
 				if (GameObject.Find("P" + intPlayer))
 					strReport += "  P" + intPlayer + " on " + intScores[intPlayer - 1];
-		if (Application.loadedLevel == 3)
 			strReport += "  (die shows " + GameObject.Find("Die").GetComponent<DiceVal>().face + ")";
+		}
 		Console.WriteLine(strReport);
 	}
 

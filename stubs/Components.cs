@@ -6,7 +6,7 @@ namespace UnityEngine
 {
 	public class Transform : Component
 	{
-		Vector3 v3Right = Vector3.right, v3Up = Vector3.up, v3Forward = new Vector3(0, 0, 1);
+		Vector3 v3Right = Vector3.right, v3Up = Vector3.up, v3Forward = Vector3.forward;
 
 		public Vector3 position { get; set; }
 		public Vector3 right { get { return v3Right; } }
