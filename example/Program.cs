@@ -42,14 +42,18 @@ public static class Program
 	static void Report ()
 	{
 		string strReport = "Level " + Application.loadedLevel;
-		int[] intScores = { SnakesAndLadders.intP1Score, SnakesAndLadders.intP2Score, SnakesAndLadders.intP3Score, SnakesAndLadders.intP4Score };
 		if (Application.loadedLevel == 3) {
 			for (int intPlayer = 1; intPlayer <= 4; intPlayer++)
 				if (GameObject.Find("P" + intPlayer))
-					strReport += "  P" + intPlayer + " on " + intScores[intPlayer - 1];
+					strReport += "  P" + intPlayer + " on " + Score(intPlayer);
 			strReport += "  (die shows " + GameObject.Find("Die").GetComponent<DiceVal>().face + ")";
 		}
 		Console.WriteLine(strReport);
+	}
+
+	public static int Score (int intPlayer)
+	{
+		return new int[] { SnakesAndLadders.intP1Score, SnakesAndLadders.intP2Score, SnakesAndLadders.intP3Score, SnakesAndLadders.intP4Score }[intPlayer - 1];
 	}
 
 	// The menu waits for a button; the board waits in the states where a player throws by a click.

@@ -58,8 +58,8 @@ public class BoardTests
 		Game.Board(1);
 		Program.Act("Die");
 		Program.Run();
-		Assert.NotEqual(1, Game.Score(1));
-		Assert.NotEqual(1, Game.Score(2));
+		Assert.NotEqual(1, Program.Score(1));
+		Assert.NotEqual(1, Program.Score(2));
 		Assert.Equal(2, SnakesAndLadders.intGameState);
 	}
 
@@ -145,7 +145,7 @@ public class BoardTests
 			for (int intPlayer = 1; intPlayer <= intType; intPlayer++) {
 				Program.Act("Die");
 				Program.Run();
-				Assert.NotEqual(1, Game.Score(intPlayer));
+				Assert.NotEqual(1, Program.Score(intPlayer));
 				Assert.Equal(intStates[intPlayer - 1], SnakesAndLadders.intGameState);
 			}
 		}

@@ -49,14 +49,9 @@ static class Game
 		return v3Corners[intPlayer - 1] + new Vector3(intColumn * fltSquare, 0, intRow * fltSquare);
 	}
 
-	public static int Score (int intPlayer)
-	{
-		return new int[] { SnakesAndLadders.intP1Score, SnakesAndLadders.intP2Score, SnakesAndLadders.intP3Score, SnakesAndLadders.intP4Score }[intPlayer - 1];
-	}
-
 	public static void AssertOn (int intPlayer, int intSquare)
 	{
-		Assert.Equal(intSquare, Score(intPlayer));
+		Assert.Equal(intSquare, Program.Score(intPlayer));
 		Vector3 v3Expected = Square(intPlayer, intSquare), v3Actual = GameObject.Find("P" + intPlayer).transform.position;
 		Assert.True((v3Expected - v3Actual).magnitude < 0.01f, "P" + intPlayer + " is not on square " + intSquare);
 	}
