@@ -544,13 +544,13 @@ public class SnakesAndLadders : MonoBehaviour
 	}
 	
 	public virtual IEnumerator MovePlayer (int intPlayerNo){
-		float snr1time;
+		float fltStepStartTime;
 		
 		Vector3 tmpup1 = new Vector3(0,0,0);
 		
 		Vector3 tmpdown1 = new Vector3(0,0,0);
 		
-		float duration1 = 0.5f;   
+		float fltStepDuration = 0.5f;   
 		
 		if(intPlayerNo == 1)    
 		{            
@@ -567,18 +567,18 @@ public class SnakesAndLadders : MonoBehaviour
 					intP1Score == 39 || intP1Score == 49 || intP1Score == 50 || intP1Score == 51 || 
 					intP1Score == 52 || intP1Score == 53 || intP1Score == 54 || intP1Score == 55)
 				{			
-					snr1time = Time.time;					
+					fltStepStartTime = Time.time;					
 					tmpdown1 = new Vector3((GameObject.Find("P1").transform.position.x), GameObject.Find("P1").transform.position.y, GameObject.Find("P1").transform.position.z);					
 					tmpup1 = new Vector3(((GameObject.Find("P1").transform.position.x)+fltPlayerMoveOffset), GameObject.Find("P1").transform.position.y, GameObject.Find("P1").transform.position.z);
 					
 					// The step is timed by Time.time, not by counting frames, so it takes
-					// duration1 seconds at any frame rate. Writing tmpup1 after the loop sets the
+					// fltStepDuration seconds at any frame rate. Writing tmpup1 after the loop sets the
 					// exact end point, because Lerp can stop short of t=1.
-					while (Time.time <= snr1time + duration1 ) 
+					while (Time.time <= fltStepStartTime + fltStepDuration ) 
 					{						
 						// Example: 0.25 s into a 0.5 s step, t is 0.5, so the piece sits halfway
 						// between tmpdown1 and tmpup1.
-						GameObject.Find("P1").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+						GameObject.Find("P1").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 						yield return new WaitForSeconds (1 * Time.deltaTime);
 					}
 					
@@ -593,13 +593,13 @@ public class SnakesAndLadders : MonoBehaviour
 					intP1Score == 47 || intP1Score == 57 || intP1Score == 58 || intP1Score == 59 || 
 					intP1Score == 60 || intP1Score == 61 || intP1Score == 62 || intP1Score == 63)
 				{			
-					snr1time = Time.time;					
+					fltStepStartTime = Time.time;					
 					tmpdown1 = new Vector3((GameObject.Find("P1").transform.position.x), GameObject.Find("P1").transform.position.y, GameObject.Find("P1").transform.position.z);					
 					tmpup1 = new Vector3(((GameObject.Find("P1").transform.position.x)-fltPlayerMoveOffset), GameObject.Find("P1").transform.position.y, GameObject.Find("P1").transform.position.z);
 					
-					while (Time.time <= snr1time + duration1 ) 
+					while (Time.time <= fltStepStartTime + fltStepDuration ) 
 					{						
-						GameObject.Find("P1").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+						GameObject.Find("P1").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 						yield return new WaitForSeconds (1 * Time.deltaTime);
 					}
 					
@@ -609,13 +609,13 @@ public class SnakesAndLadders : MonoBehaviour
 				else if(intP1Score == 8 || intP1Score == 16 || intP1Score == 24 || intP1Score == 32 || 
 					intP1Score == 40 || intP1Score == 48 || intP1Score == 56)
 				{			
-					snr1time = Time.time;					
+					fltStepStartTime = Time.time;					
 					tmpdown1 = new Vector3((GameObject.Find("P1").transform.position.x), GameObject.Find("P1").transform.position.y, GameObject.Find("P1").transform.position.z);					
 					tmpup1 = new Vector3((GameObject.Find("P1").transform.position.x), GameObject.Find("P1").transform.position.y, ((GameObject.Find("P1").transform.position.z)+fltPlayerMoveOffset));
 					
-					while (Time.time <= snr1time + duration1 ) 
+					while (Time.time <= fltStepStartTime + fltStepDuration ) 
 					{						
-						GameObject.Find("P1").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+						GameObject.Find("P1").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 						yield return new WaitForSeconds (1 * Time.deltaTime);
 					}
 					
@@ -634,13 +634,13 @@ public class SnakesAndLadders : MonoBehaviour
 				GameObject.Find("LadderFoundSoundSource").audio.Play();
 				GameObject.Find("PlayerMoveSoundSource").audio.Play();
 				
-				snr1time = Time.time;					
+				fltStepStartTime = Time.time;					
 				tmpdown1 = new Vector3((GameObject.Find("P1").transform.position.x), GameObject.Find("P1").transform.position.y, GameObject.Find("P1").transform.position.z);					
 				tmpup1 = new Vector3(((GameObject.Find("P1").transform.position.x)+fltPlayerMoveOffset), GameObject.Find("P1").transform.position.y, ((GameObject.Find("P1").transform.position.z)+fltPlayerMoveOffset));
 				
-				while (Time.time <= snr1time + duration1 ) 
+				while (Time.time <= fltStepStartTime + fltStepDuration ) 
 				{						
-					GameObject.Find("P1").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+					GameObject.Find("P1").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 					yield return new WaitForSeconds (1 * Time.deltaTime);
 				}
 				
@@ -656,13 +656,13 @@ public class SnakesAndLadders : MonoBehaviour
 				GameObject.Find("SnakeBiteSoundSource").audio.Play();
 				GameObject.Find("PlayerMoveSoundSource").audio.Play();
 				
-				snr1time = Time.time;					
+				fltStepStartTime = Time.time;					
 				tmpdown1 = new Vector3((GameObject.Find("P1").transform.position.x), GameObject.Find("P1").transform.position.y, GameObject.Find("P1").transform.position.z);					
 				tmpup1 = new Vector3(((GameObject.Find("P1").transform.position.x)+(fltPlayerMoveOffset * 2)), GameObject.Find("P1").transform.position.y, ((GameObject.Find("P1").transform.position.z)+(fltPlayerMoveOffset* -1)));
 				
-				while (Time.time <= snr1time + duration1 ) 
+				while (Time.time <= fltStepStartTime + fltStepDuration ) 
 				{						
-					GameObject.Find("P1").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+					GameObject.Find("P1").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 					yield return new WaitForSeconds (1 * Time.deltaTime);
 				}
 				
@@ -675,13 +675,13 @@ public class SnakesAndLadders : MonoBehaviour
 				GameObject.Find("LadderFoundSoundSource").audio.Play();
 				GameObject.Find("PlayerMoveSoundSource").audio.Play();
 				
-				snr1time = Time.time;					
+				fltStepStartTime = Time.time;					
 				tmpdown1 = new Vector3((GameObject.Find("P1").transform.position.x), GameObject.Find("P1").transform.position.y, GameObject.Find("P1").transform.position.z);					
 				tmpup1 = new Vector3(((GameObject.Find("P1").transform.position.x)+(fltPlayerMoveOffset * -1)), GameObject.Find("P1").transform.position.y, ((GameObject.Find("P1").transform.position.z)+fltPlayerMoveOffset));
 				
-				while (Time.time <= snr1time + duration1 ) 
+				while (Time.time <= fltStepStartTime + fltStepDuration ) 
 				{						
-					GameObject.Find("P1").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+					GameObject.Find("P1").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 					yield return new WaitForSeconds (1 * Time.deltaTime);
 				}
 				
@@ -694,13 +694,13 @@ public class SnakesAndLadders : MonoBehaviour
 				GameObject.Find("SnakeBiteSoundSource").audio.Play();
 				GameObject.Find("PlayerMoveSoundSource").audio.Play();
 				
-				snr1time = Time.time;					
+				fltStepStartTime = Time.time;					
 				tmpdown1 = new Vector3((GameObject.Find("P1").transform.position.x), GameObject.Find("P1").transform.position.y, GameObject.Find("P1").transform.position.z);					
 				tmpup1 = new Vector3(((GameObject.Find("P1").transform.position.x)+(fltPlayerMoveOffset * 2)), GameObject.Find("P1").transform.position.y, ((GameObject.Find("P1").transform.position.z)+(fltPlayerMoveOffset* -1)));
 				
-				while (Time.time <= snr1time + duration1 ) 
+				while (Time.time <= fltStepStartTime + fltStepDuration ) 
 				{						
-					GameObject.Find("P1").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+					GameObject.Find("P1").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 					yield return new WaitForSeconds (1 * Time.deltaTime);
 				}
 				
@@ -713,13 +713,13 @@ public class SnakesAndLadders : MonoBehaviour
 				GameObject.Find("SnakeBiteSoundSource").audio.Play();
 				GameObject.Find("PlayerMoveSoundSource").audio.Play();
 				
-				snr1time = Time.time;					
+				fltStepStartTime = Time.time;					
 				tmpdown1 = new Vector3((GameObject.Find("P1").transform.position.x), GameObject.Find("P1").transform.position.y, GameObject.Find("P1").transform.position.z);					
 				tmpup1 = new Vector3(((GameObject.Find("P1").transform.position.x)+fltPlayerMoveOffset), GameObject.Find("P1").transform.position.y, ((GameObject.Find("P1").transform.position.z)+(fltPlayerMoveOffset* -2)));
 				
-				while (Time.time <= snr1time + duration1 ) 
+				while (Time.time <= fltStepStartTime + fltStepDuration ) 
 				{						
-					GameObject.Find("P1").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+					GameObject.Find("P1").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 					yield return new WaitForSeconds (1 * Time.deltaTime);
 				}
 				
@@ -732,13 +732,13 @@ public class SnakesAndLadders : MonoBehaviour
 				GameObject.Find("LadderFoundSoundSource").audio.Play();
 				GameObject.Find("PlayerMoveSoundSource").audio.Play();
 				
-				snr1time = Time.time;					
+				fltStepStartTime = Time.time;					
 				tmpdown1 = new Vector3((GameObject.Find("P1").transform.position.x), GameObject.Find("P1").transform.position.y, GameObject.Find("P1").transform.position.z);					
 				tmpup1 = new Vector3(((GameObject.Find("P1").transform.position.x)+(fltPlayerMoveOffset * -2)), GameObject.Find("P1").transform.position.y, ((GameObject.Find("P1").transform.position.z)+(fltPlayerMoveOffset * 2)));
 				
-				while (Time.time <= snr1time + duration1 ) 
+				while (Time.time <= fltStepStartTime + fltStepDuration ) 
 				{						
-					GameObject.Find("P1").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+					GameObject.Find("P1").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 					yield return new WaitForSeconds (1 * Time.deltaTime);
 				}
 				
@@ -751,13 +751,13 @@ public class SnakesAndLadders : MonoBehaviour
 				GameObject.Find("LadderFoundSoundSource").audio.Play();
 				GameObject.Find("PlayerMoveSoundSource").audio.Play();
 				
-				snr1time = Time.time;					
+				fltStepStartTime = Time.time;					
 				tmpdown1 = new Vector3((GameObject.Find("P1").transform.position.x), GameObject.Find("P1").transform.position.y, GameObject.Find("P1").transform.position.z);					
 				tmpup1 = new Vector3(((GameObject.Find("P1").transform.position.x)+fltPlayerMoveOffset), GameObject.Find("P1").transform.position.y, ((GameObject.Find("P1").transform.position.z)+fltPlayerMoveOffset));
 				
-				while (Time.time <= snr1time + duration1 ) 
+				while (Time.time <= fltStepStartTime + fltStepDuration ) 
 				{						
-					GameObject.Find("P1").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+					GameObject.Find("P1").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 					yield return new WaitForSeconds (1 * Time.deltaTime);
 				}
 				
@@ -770,13 +770,13 @@ public class SnakesAndLadders : MonoBehaviour
 				GameObject.Find("SnakeBiteSoundSource").audio.Play();
 				GameObject.Find("PlayerMoveSoundSource").audio.Play();
 				
-				snr1time = Time.time;					
+				fltStepStartTime = Time.time;					
 				tmpdown1 = new Vector3((GameObject.Find("P1").transform.position.x), GameObject.Find("P1").transform.position.y, GameObject.Find("P1").transform.position.z);					
 				tmpup1 = new Vector3(((GameObject.Find("P1").transform.position.x)+(fltPlayerMoveOffset* -3)), GameObject.Find("P1").transform.position.y, ((GameObject.Find("P1").transform.position.z)+(fltPlayerMoveOffset* -3)));
 				
-				while (Time.time <= snr1time + duration1 ) 
+				while (Time.time <= fltStepStartTime + fltStepDuration ) 
 				{						
-					GameObject.Find("P1").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+					GameObject.Find("P1").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 					yield return new WaitForSeconds (1 * Time.deltaTime);
 				}
 				
@@ -796,7 +796,7 @@ public class SnakesAndLadders : MonoBehaviour
 			intDiceValue = 0;			
 			// This pause lets the last move and its sound finish before control passes to the next
 			// player.
-			yield return new WaitForSeconds (duration1);
+			yield return new WaitForSeconds (fltStepDuration);
 			
 			// Next comes player 2's turn. The states for players 2, 3 and 4 repeat this same
 			// pattern.
@@ -815,13 +815,13 @@ public class SnakesAndLadders : MonoBehaviour
 					intP2Score == 39 || intP2Score == 49 || intP2Score == 50 || intP2Score == 51 || 
 					intP2Score == 52 || intP2Score == 53 || intP2Score == 54 || intP2Score == 55)
 				{			
-					snr1time = Time.time;					
+					fltStepStartTime = Time.time;					
 					tmpdown1 = new Vector3((GameObject.Find("P2").transform.position.x), GameObject.Find("P2").transform.position.y, GameObject.Find("P2").transform.position.z);					
 					tmpup1 = new Vector3(((GameObject.Find("P2").transform.position.x)+fltPlayerMoveOffset), GameObject.Find("P2").transform.position.y, GameObject.Find("P2").transform.position.z);
 					
-					while (Time.time <= snr1time + duration1 ) 
+					while (Time.time <= fltStepStartTime + fltStepDuration ) 
 					{						
-						GameObject.Find("P2").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+						GameObject.Find("P2").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 						yield return new WaitForSeconds (1 * Time.deltaTime);
 					}
 					
@@ -836,13 +836,13 @@ public class SnakesAndLadders : MonoBehaviour
 					intP2Score == 47 || intP2Score == 57 || intP2Score == 58 || intP2Score == 59 || 
 					intP2Score == 60 || intP2Score == 61 || intP2Score == 62 || intP2Score == 63)
 				{			
-					snr1time = Time.time;					
+					fltStepStartTime = Time.time;					
 					tmpdown1 = new Vector3((GameObject.Find("P2").transform.position.x), GameObject.Find("P2").transform.position.y, GameObject.Find("P2").transform.position.z);					
 					tmpup1 = new Vector3(((GameObject.Find("P2").transform.position.x)-fltPlayerMoveOffset), GameObject.Find("P2").transform.position.y, GameObject.Find("P2").transform.position.z);
 					
-					while (Time.time <= snr1time + duration1 ) 
+					while (Time.time <= fltStepStartTime + fltStepDuration ) 
 					{						
-						GameObject.Find("P2").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+						GameObject.Find("P2").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 						yield return new WaitForSeconds (1 * Time.deltaTime);
 					}
 					
@@ -852,13 +852,13 @@ public class SnakesAndLadders : MonoBehaviour
 				else if(intP2Score == 8 || intP2Score == 16 || intP2Score == 24 || intP2Score == 32 || 
 					intP2Score == 40 || intP2Score == 48 || intP2Score == 56)
 				{			
-					snr1time = Time.time;					
+					fltStepStartTime = Time.time;					
 					tmpdown1 = new Vector3((GameObject.Find("P2").transform.position.x), GameObject.Find("P2").transform.position.y, GameObject.Find("P2").transform.position.z);					
 					tmpup1 = new Vector3((GameObject.Find("P2").transform.position.x), GameObject.Find("P2").transform.position.y, ((GameObject.Find("P2").transform.position.z)+fltPlayerMoveOffset));
 					
-					while (Time.time <= snr1time + duration1 ) 
+					while (Time.time <= fltStepStartTime + fltStepDuration ) 
 					{						
-						GameObject.Find("P2").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+						GameObject.Find("P2").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 						yield return new WaitForSeconds (1 * Time.deltaTime);
 					}
 					
@@ -874,13 +874,13 @@ public class SnakesAndLadders : MonoBehaviour
 				GameObject.Find("LadderFoundSoundSource").audio.Play();
 				GameObject.Find("PlayerMoveSoundSource").audio.Play();
 				
-				snr1time = Time.time;					
+				fltStepStartTime = Time.time;					
 				tmpdown1 = new Vector3((GameObject.Find("P2").transform.position.x), GameObject.Find("P2").transform.position.y, GameObject.Find("P2").transform.position.z);					
 				tmpup1 = new Vector3(((GameObject.Find("P2").transform.position.x)+fltPlayerMoveOffset), GameObject.Find("P2").transform.position.y, ((GameObject.Find("P2").transform.position.z)+fltPlayerMoveOffset));
 				
-				while (Time.time <= snr1time + duration1 ) 
+				while (Time.time <= fltStepStartTime + fltStepDuration ) 
 				{						
-					GameObject.Find("P2").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+					GameObject.Find("P2").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 					yield return new WaitForSeconds (1 * Time.deltaTime);
 				}
 				
@@ -893,13 +893,13 @@ public class SnakesAndLadders : MonoBehaviour
 				GameObject.Find("SnakeBiteSoundSource").audio.Play();
 				GameObject.Find("PlayerMoveSoundSource").audio.Play();
 				
-				snr1time = Time.time;					
+				fltStepStartTime = Time.time;					
 				tmpdown1 = new Vector3((GameObject.Find("P2").transform.position.x), GameObject.Find("P2").transform.position.y, GameObject.Find("P2").transform.position.z);					
 				tmpup1 = new Vector3(((GameObject.Find("P2").transform.position.x)+(fltPlayerMoveOffset * 2)), GameObject.Find("P2").transform.position.y, ((GameObject.Find("P2").transform.position.z)+(fltPlayerMoveOffset* -1)));
 				
-				while (Time.time <= snr1time + duration1 ) 
+				while (Time.time <= fltStepStartTime + fltStepDuration ) 
 				{						
-					GameObject.Find("P2").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+					GameObject.Find("P2").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 					yield return new WaitForSeconds (1 * Time.deltaTime);
 				}
 				
@@ -912,13 +912,13 @@ public class SnakesAndLadders : MonoBehaviour
 				GameObject.Find("LadderFoundSoundSource").audio.Play();
 				GameObject.Find("PlayerMoveSoundSource").audio.Play();
 				
-				snr1time = Time.time;					
+				fltStepStartTime = Time.time;					
 				tmpdown1 = new Vector3((GameObject.Find("P2").transform.position.x), GameObject.Find("P2").transform.position.y, GameObject.Find("P2").transform.position.z);					
 				tmpup1 = new Vector3(((GameObject.Find("P2").transform.position.x)+(fltPlayerMoveOffset * -1)), GameObject.Find("P2").transform.position.y, ((GameObject.Find("P2").transform.position.z)+fltPlayerMoveOffset));
 				
-				while (Time.time <= snr1time + duration1 ) 
+				while (Time.time <= fltStepStartTime + fltStepDuration ) 
 				{						
-					GameObject.Find("P2").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+					GameObject.Find("P2").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 					yield return new WaitForSeconds (1 * Time.deltaTime);
 				}
 				
@@ -931,13 +931,13 @@ public class SnakesAndLadders : MonoBehaviour
 				GameObject.Find("SnakeBiteSoundSource").audio.Play();
 				GameObject.Find("PlayerMoveSoundSource").audio.Play();
 				
-				snr1time = Time.time;					
+				fltStepStartTime = Time.time;					
 				tmpdown1 = new Vector3((GameObject.Find("P2").transform.position.x), GameObject.Find("P2").transform.position.y, GameObject.Find("P2").transform.position.z);					
 				tmpup1 = new Vector3(((GameObject.Find("P2").transform.position.x)+(fltPlayerMoveOffset * 2)), GameObject.Find("P2").transform.position.y, ((GameObject.Find("P2").transform.position.z)+(fltPlayerMoveOffset* -1)));
 				
-				while (Time.time <= snr1time + duration1 ) 
+				while (Time.time <= fltStepStartTime + fltStepDuration ) 
 				{						
-					GameObject.Find("P2").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+					GameObject.Find("P2").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 					yield return new WaitForSeconds (1 * Time.deltaTime);
 				}
 				
@@ -950,13 +950,13 @@ public class SnakesAndLadders : MonoBehaviour
 				GameObject.Find("SnakeBiteSoundSource").audio.Play();
 				GameObject.Find("PlayerMoveSoundSource").audio.Play();
 				
-				snr1time = Time.time;					
+				fltStepStartTime = Time.time;					
 				tmpdown1 = new Vector3((GameObject.Find("P2").transform.position.x), GameObject.Find("P2").transform.position.y, GameObject.Find("P2").transform.position.z);					
 				tmpup1 = new Vector3(((GameObject.Find("P2").transform.position.x)+fltPlayerMoveOffset), GameObject.Find("P2").transform.position.y, ((GameObject.Find("P2").transform.position.z)+(fltPlayerMoveOffset* -2)));
 				
-				while (Time.time <= snr1time + duration1 ) 
+				while (Time.time <= fltStepStartTime + fltStepDuration ) 
 				{						
-					GameObject.Find("P2").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+					GameObject.Find("P2").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 					yield return new WaitForSeconds (1 * Time.deltaTime);
 				}
 				
@@ -969,13 +969,13 @@ public class SnakesAndLadders : MonoBehaviour
 				GameObject.Find("LadderFoundSoundSource").audio.Play();
 				GameObject.Find("PlayerMoveSoundSource").audio.Play();
 				
-				snr1time = Time.time;					
+				fltStepStartTime = Time.time;					
 				tmpdown1 = new Vector3((GameObject.Find("P2").transform.position.x), GameObject.Find("P2").transform.position.y, GameObject.Find("P2").transform.position.z);					
 				tmpup1 = new Vector3(((GameObject.Find("P2").transform.position.x)+(fltPlayerMoveOffset * -2)), GameObject.Find("P2").transform.position.y, ((GameObject.Find("P2").transform.position.z)+(fltPlayerMoveOffset * 2)));
 				
-				while (Time.time <= snr1time + duration1 ) 
+				while (Time.time <= fltStepStartTime + fltStepDuration ) 
 				{						
-					GameObject.Find("P2").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+					GameObject.Find("P2").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 					yield return new WaitForSeconds (1 * Time.deltaTime);
 				}
 				
@@ -988,13 +988,13 @@ public class SnakesAndLadders : MonoBehaviour
 				GameObject.Find("LadderFoundSoundSource").audio.Play();
 				GameObject.Find("PlayerMoveSoundSource").audio.Play();
 				
-				snr1time = Time.time;					
+				fltStepStartTime = Time.time;					
 				tmpdown1 = new Vector3((GameObject.Find("P2").transform.position.x), GameObject.Find("P2").transform.position.y, GameObject.Find("P2").transform.position.z);					
 				tmpup1 = new Vector3(((GameObject.Find("P2").transform.position.x)+fltPlayerMoveOffset), GameObject.Find("P2").transform.position.y, ((GameObject.Find("P2").transform.position.z)+fltPlayerMoveOffset));
 				
-				while (Time.time <= snr1time + duration1 ) 
+				while (Time.time <= fltStepStartTime + fltStepDuration ) 
 				{						
-					GameObject.Find("P2").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+					GameObject.Find("P2").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 					yield return new WaitForSeconds (1 * Time.deltaTime);
 				}
 				
@@ -1007,13 +1007,13 @@ public class SnakesAndLadders : MonoBehaviour
 				GameObject.Find("SnakeBiteSoundSource").audio.Play();
 				GameObject.Find("PlayerMoveSoundSource").audio.Play();
 				
-				snr1time = Time.time;					
+				fltStepStartTime = Time.time;					
 				tmpdown1 = new Vector3((GameObject.Find("P2").transform.position.x), GameObject.Find("P2").transform.position.y, GameObject.Find("P2").transform.position.z);					
 				tmpup1 = new Vector3(((GameObject.Find("P2").transform.position.x)+(fltPlayerMoveOffset* -3)), GameObject.Find("P2").transform.position.y, ((GameObject.Find("P2").transform.position.z)+(fltPlayerMoveOffset* -3)));
 				
-				while (Time.time <= snr1time + duration1 ) 
+				while (Time.time <= fltStepStartTime + fltStepDuration ) 
 				{						
-					GameObject.Find("P2").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+					GameObject.Find("P2").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 					yield return new WaitForSeconds (1 * Time.deltaTime);
 				}
 				
@@ -1029,7 +1029,7 @@ public class SnakesAndLadders : MonoBehaviour
 				intP2Score = 64;
 			}
 			intDiceValue = 0;			
-			yield return new WaitForSeconds (duration1);			
+			yield return new WaitForSeconds (fltStepDuration);			
 			intGameState = 11;			
 			GameState11();
 		}
@@ -1045,13 +1045,13 @@ public class SnakesAndLadders : MonoBehaviour
 					intP3Score == 39 || intP3Score == 49 || intP3Score == 50 || intP3Score == 51 || 
 					intP3Score == 52 || intP3Score == 53 || intP3Score == 54 || intP3Score == 55)
 				{			
-					snr1time = Time.time;					
+					fltStepStartTime = Time.time;					
 					tmpdown1 = new Vector3((GameObject.Find("P3").transform.position.x), GameObject.Find("P3").transform.position.y, GameObject.Find("P3").transform.position.z);					
 					tmpup1 = new Vector3(((GameObject.Find("P3").transform.position.x)+fltPlayerMoveOffset), GameObject.Find("P3").transform.position.y, GameObject.Find("P3").transform.position.z);
 					
-					while (Time.time <= snr1time + duration1 ) 
+					while (Time.time <= fltStepStartTime + fltStepDuration ) 
 					{						
-						GameObject.Find("P3").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+						GameObject.Find("P3").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 						yield return new WaitForSeconds (1 * Time.deltaTime);
 					}
 					
@@ -1066,13 +1066,13 @@ public class SnakesAndLadders : MonoBehaviour
 					intP3Score == 47 || intP3Score == 57 || intP3Score == 58 || intP3Score == 59 || 
 					intP3Score == 60 || intP3Score == 61 || intP3Score == 62 || intP3Score == 63)
 				{			
-					snr1time = Time.time;					
+					fltStepStartTime = Time.time;					
 					tmpdown1 = new Vector3((GameObject.Find("P3").transform.position.x), GameObject.Find("P3").transform.position.y, GameObject.Find("P3").transform.position.z);					
 					tmpup1 = new Vector3(((GameObject.Find("P3").transform.position.x)-fltPlayerMoveOffset), GameObject.Find("P3").transform.position.y, GameObject.Find("P3").transform.position.z);
 					
-					while (Time.time <= snr1time + duration1 ) 
+					while (Time.time <= fltStepStartTime + fltStepDuration ) 
 					{						
-						GameObject.Find("P3").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+						GameObject.Find("P3").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 						yield return new WaitForSeconds (1 * Time.deltaTime);
 					}
 					
@@ -1082,13 +1082,13 @@ public class SnakesAndLadders : MonoBehaviour
 				else if(intP3Score == 8 || intP3Score == 16 || intP3Score == 24 || intP3Score == 32 || 
 					intP3Score == 40 || intP3Score == 48 || intP3Score == 56)
 				{			
-					snr1time = Time.time;					
+					fltStepStartTime = Time.time;					
 					tmpdown1 = new Vector3((GameObject.Find("P3").transform.position.x), GameObject.Find("P3").transform.position.y, GameObject.Find("P3").transform.position.z);					
 					tmpup1 = new Vector3((GameObject.Find("P3").transform.position.x), GameObject.Find("P3").transform.position.y, ((GameObject.Find("P3").transform.position.z)+fltPlayerMoveOffset));
 					
-					while (Time.time <= snr1time + duration1 ) 
+					while (Time.time <= fltStepStartTime + fltStepDuration ) 
 					{						
-						GameObject.Find("P3").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+						GameObject.Find("P3").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 						yield return new WaitForSeconds (1 * Time.deltaTime);
 					}
 					
@@ -1104,13 +1104,13 @@ public class SnakesAndLadders : MonoBehaviour
 				GameObject.Find("LadderFoundSoundSource").audio.Play();
 				GameObject.Find("PlayerMoveSoundSource").audio.Play();
 				
-				snr1time = Time.time;					
+				fltStepStartTime = Time.time;					
 				tmpdown1 = new Vector3((GameObject.Find("P3").transform.position.x), GameObject.Find("P3").transform.position.y, GameObject.Find("P3").transform.position.z);					
 				tmpup1 = new Vector3(((GameObject.Find("P3").transform.position.x)+fltPlayerMoveOffset), GameObject.Find("P3").transform.position.y, ((GameObject.Find("P3").transform.position.z)+fltPlayerMoveOffset));
 				
-				while (Time.time <= snr1time + duration1 ) 
+				while (Time.time <= fltStepStartTime + fltStepDuration ) 
 				{						
-					GameObject.Find("P3").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+					GameObject.Find("P3").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 					yield return new WaitForSeconds (1 * Time.deltaTime);
 				}
 				
@@ -1123,13 +1123,13 @@ public class SnakesAndLadders : MonoBehaviour
 				GameObject.Find("SnakeBiteSoundSource").audio.Play();
 				GameObject.Find("PlayerMoveSoundSource").audio.Play();
 				
-				snr1time = Time.time;					
+				fltStepStartTime = Time.time;					
 				tmpdown1 = new Vector3((GameObject.Find("P3").transform.position.x), GameObject.Find("P3").transform.position.y, GameObject.Find("P3").transform.position.z);					
 				tmpup1 = new Vector3(((GameObject.Find("P3").transform.position.x)+(fltPlayerMoveOffset * 2)), GameObject.Find("P3").transform.position.y, ((GameObject.Find("P3").transform.position.z)+(fltPlayerMoveOffset* -1)));
 				
-				while (Time.time <= snr1time + duration1 ) 
+				while (Time.time <= fltStepStartTime + fltStepDuration ) 
 				{						
-					GameObject.Find("P3").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+					GameObject.Find("P3").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 					yield return new WaitForSeconds (1 * Time.deltaTime);
 				}
 				
@@ -1142,13 +1142,13 @@ public class SnakesAndLadders : MonoBehaviour
 				GameObject.Find("LadderFoundSoundSource").audio.Play();
 				GameObject.Find("PlayerMoveSoundSource").audio.Play();
 				
-				snr1time = Time.time;					
+				fltStepStartTime = Time.time;					
 				tmpdown1 = new Vector3((GameObject.Find("P3").transform.position.x), GameObject.Find("P3").transform.position.y, GameObject.Find("P3").transform.position.z);					
 				tmpup1 = new Vector3(((GameObject.Find("P3").transform.position.x)+(fltPlayerMoveOffset * -1)), GameObject.Find("P3").transform.position.y, ((GameObject.Find("P3").transform.position.z)+fltPlayerMoveOffset));
 				
-				while (Time.time <= snr1time + duration1 ) 
+				while (Time.time <= fltStepStartTime + fltStepDuration ) 
 				{						
-					GameObject.Find("P3").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+					GameObject.Find("P3").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 					yield return new WaitForSeconds (1 * Time.deltaTime);
 				}
 				
@@ -1161,13 +1161,13 @@ public class SnakesAndLadders : MonoBehaviour
 				GameObject.Find("SnakeBiteSoundSource").audio.Play();
 				GameObject.Find("PlayerMoveSoundSource").audio.Play();
 				
-				snr1time = Time.time;					
+				fltStepStartTime = Time.time;					
 				tmpdown1 = new Vector3((GameObject.Find("P3").transform.position.x), GameObject.Find("P3").transform.position.y, GameObject.Find("P3").transform.position.z);					
 				tmpup1 = new Vector3(((GameObject.Find("P3").transform.position.x)+(fltPlayerMoveOffset * 2)), GameObject.Find("P3").transform.position.y, ((GameObject.Find("P3").transform.position.z)+(fltPlayerMoveOffset* -1)));
 				
-				while (Time.time <= snr1time + duration1 ) 
+				while (Time.time <= fltStepStartTime + fltStepDuration ) 
 				{						
-					GameObject.Find("P3").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+					GameObject.Find("P3").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 					yield return new WaitForSeconds (1 * Time.deltaTime);
 				}
 				
@@ -1180,13 +1180,13 @@ public class SnakesAndLadders : MonoBehaviour
 				GameObject.Find("SnakeBiteSoundSource").audio.Play();
 				GameObject.Find("PlayerMoveSoundSource").audio.Play();
 				
-				snr1time = Time.time;					
+				fltStepStartTime = Time.time;					
 				tmpdown1 = new Vector3((GameObject.Find("P3").transform.position.x), GameObject.Find("P3").transform.position.y, GameObject.Find("P3").transform.position.z);					
 				tmpup1 = new Vector3(((GameObject.Find("P3").transform.position.x)+fltPlayerMoveOffset), GameObject.Find("P3").transform.position.y, ((GameObject.Find("P3").transform.position.z)+(fltPlayerMoveOffset* -2)));
 				
-				while (Time.time <= snr1time + duration1 ) 
+				while (Time.time <= fltStepStartTime + fltStepDuration ) 
 				{						
-					GameObject.Find("P3").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+					GameObject.Find("P3").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 					yield return new WaitForSeconds (1 * Time.deltaTime);
 				}
 				
@@ -1199,13 +1199,13 @@ public class SnakesAndLadders : MonoBehaviour
 				GameObject.Find("LadderFoundSoundSource").audio.Play();
 				GameObject.Find("PlayerMoveSoundSource").audio.Play();
 				
-				snr1time = Time.time;					
+				fltStepStartTime = Time.time;					
 				tmpdown1 = new Vector3((GameObject.Find("P3").transform.position.x), GameObject.Find("P3").transform.position.y, GameObject.Find("P3").transform.position.z);					
 				tmpup1 = new Vector3(((GameObject.Find("P3").transform.position.x)+(fltPlayerMoveOffset * -2)), GameObject.Find("P3").transform.position.y, ((GameObject.Find("P3").transform.position.z)+(fltPlayerMoveOffset * 2)));
 				
-				while (Time.time <= snr1time + duration1 ) 
+				while (Time.time <= fltStepStartTime + fltStepDuration ) 
 				{						
-					GameObject.Find("P3").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+					GameObject.Find("P3").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 					yield return new WaitForSeconds (1 * Time.deltaTime);
 				}
 				
@@ -1218,13 +1218,13 @@ public class SnakesAndLadders : MonoBehaviour
 				GameObject.Find("LadderFoundSoundSource").audio.Play();
 				GameObject.Find("PlayerMoveSoundSource").audio.Play();
 				
-				snr1time = Time.time;					
+				fltStepStartTime = Time.time;					
 				tmpdown1 = new Vector3((GameObject.Find("P3").transform.position.x), GameObject.Find("P3").transform.position.y, GameObject.Find("P3").transform.position.z);					
 				tmpup1 = new Vector3(((GameObject.Find("P3").transform.position.x)+fltPlayerMoveOffset), GameObject.Find("P3").transform.position.y, ((GameObject.Find("P3").transform.position.z)+fltPlayerMoveOffset));
 				
-				while (Time.time <= snr1time + duration1 ) 
+				while (Time.time <= fltStepStartTime + fltStepDuration ) 
 				{						
-					GameObject.Find("P3").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+					GameObject.Find("P3").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 					yield return new WaitForSeconds (1 * Time.deltaTime);
 				}
 				
@@ -1237,13 +1237,13 @@ public class SnakesAndLadders : MonoBehaviour
 				GameObject.Find("SnakeBiteSoundSource").audio.Play();
 				GameObject.Find("PlayerMoveSoundSource").audio.Play();
 				
-				snr1time = Time.time;					
+				fltStepStartTime = Time.time;					
 				tmpdown1 = new Vector3((GameObject.Find("P3").transform.position.x), GameObject.Find("P3").transform.position.y, GameObject.Find("P3").transform.position.z);					
 				tmpup1 = new Vector3(((GameObject.Find("P3").transform.position.x)+(fltPlayerMoveOffset* -3)), GameObject.Find("P3").transform.position.y, ((GameObject.Find("P3").transform.position.z)+(fltPlayerMoveOffset* -3)));
 				
-				while (Time.time <= snr1time + duration1 ) 
+				while (Time.time <= fltStepStartTime + fltStepDuration ) 
 				{						
-					GameObject.Find("P3").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+					GameObject.Find("P3").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 					yield return new WaitForSeconds (1 * Time.deltaTime);
 				}
 				
@@ -1259,7 +1259,7 @@ public class SnakesAndLadders : MonoBehaviour
 				intP3Score = 64;
 			}
 			intDiceValue = 0;			
-			yield return new WaitForSeconds (duration1);			
+			yield return new WaitForSeconds (fltStepDuration);			
 			intGameState = 16;			
 			GameState16();
 		}
@@ -1275,13 +1275,13 @@ public class SnakesAndLadders : MonoBehaviour
 					intP4Score == 39 || intP4Score == 49 || intP4Score == 50 || intP4Score == 51 || 
 					intP4Score == 52 || intP4Score == 53 || intP4Score == 54 || intP4Score == 55)
 				{			
-					snr1time = Time.time;					
+					fltStepStartTime = Time.time;					
 					tmpdown1 = new Vector3((GameObject.Find("P4").transform.position.x), GameObject.Find("P4").transform.position.y, GameObject.Find("P4").transform.position.z);					
 					tmpup1 = new Vector3(((GameObject.Find("P4").transform.position.x)+fltPlayerMoveOffset), GameObject.Find("P4").transform.position.y, GameObject.Find("P4").transform.position.z);
 					
-					while (Time.time <= snr1time + duration1 ) 
+					while (Time.time <= fltStepStartTime + fltStepDuration ) 
 					{						
-						GameObject.Find("P4").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+						GameObject.Find("P4").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 						yield return new WaitForSeconds (1 * Time.deltaTime);
 					}
 					
@@ -1296,13 +1296,13 @@ public class SnakesAndLadders : MonoBehaviour
 					intP4Score == 47 || intP4Score == 57 || intP4Score == 58 || intP4Score == 59 || 
 					intP4Score == 60 || intP4Score == 61 || intP4Score == 62 || intP4Score == 63)
 				{			
-					snr1time = Time.time;					
+					fltStepStartTime = Time.time;					
 					tmpdown1 = new Vector3((GameObject.Find("P4").transform.position.x), GameObject.Find("P4").transform.position.y, GameObject.Find("P4").transform.position.z);					
 					tmpup1 = new Vector3(((GameObject.Find("P4").transform.position.x)-fltPlayerMoveOffset), GameObject.Find("P4").transform.position.y, GameObject.Find("P4").transform.position.z);
 					
-					while (Time.time <= snr1time + duration1 ) 
+					while (Time.time <= fltStepStartTime + fltStepDuration ) 
 					{						
-						GameObject.Find("P4").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+						GameObject.Find("P4").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 						yield return new WaitForSeconds (1 * Time.deltaTime);
 					}
 					
@@ -1312,13 +1312,13 @@ public class SnakesAndLadders : MonoBehaviour
 				else if(intP4Score == 8 || intP4Score == 16 || intP4Score == 24 || intP4Score == 32 || 
 					intP4Score == 40 || intP4Score == 48 || intP4Score == 56)
 				{			
-					snr1time = Time.time;					
+					fltStepStartTime = Time.time;					
 					tmpdown1 = new Vector3((GameObject.Find("P4").transform.position.x), GameObject.Find("P4").transform.position.y, GameObject.Find("P4").transform.position.z);					
 					tmpup1 = new Vector3((GameObject.Find("P4").transform.position.x), GameObject.Find("P4").transform.position.y, ((GameObject.Find("P4").transform.position.z)+fltPlayerMoveOffset));
 					
-					while (Time.time <= snr1time + duration1 ) 
+					while (Time.time <= fltStepStartTime + fltStepDuration ) 
 					{						
-						GameObject.Find("P4").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+						GameObject.Find("P4").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 						yield return new WaitForSeconds (1 * Time.deltaTime);
 					}
 					
@@ -1334,13 +1334,13 @@ public class SnakesAndLadders : MonoBehaviour
 				GameObject.Find("LadderFoundSoundSource").audio.Play();
 				GameObject.Find("PlayerMoveSoundSource").audio.Play();
 				
-				snr1time = Time.time;					
+				fltStepStartTime = Time.time;					
 				tmpdown1 = new Vector3((GameObject.Find("P4").transform.position.x), GameObject.Find("P4").transform.position.y, GameObject.Find("P4").transform.position.z);					
 				tmpup1 = new Vector3(((GameObject.Find("P4").transform.position.x)+fltPlayerMoveOffset), GameObject.Find("P4").transform.position.y, ((GameObject.Find("P4").transform.position.z)+fltPlayerMoveOffset));
 				
-				while (Time.time <= snr1time + duration1 ) 
+				while (Time.time <= fltStepStartTime + fltStepDuration ) 
 				{						
-					GameObject.Find("P4").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+					GameObject.Find("P4").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 					yield return new WaitForSeconds (1 * Time.deltaTime);
 				}
 				
@@ -1353,13 +1353,13 @@ public class SnakesAndLadders : MonoBehaviour
 				GameObject.Find("SnakeBiteSoundSource").audio.Play();
 				GameObject.Find("PlayerMoveSoundSource").audio.Play();
 				
-				snr1time = Time.time;					
+				fltStepStartTime = Time.time;					
 				tmpdown1 = new Vector3((GameObject.Find("P4").transform.position.x), GameObject.Find("P4").transform.position.y, GameObject.Find("P4").transform.position.z);					
 				tmpup1 = new Vector3(((GameObject.Find("P4").transform.position.x)+(fltPlayerMoveOffset * 2)), GameObject.Find("P4").transform.position.y, ((GameObject.Find("P4").transform.position.z)+(fltPlayerMoveOffset* -1)));
 				
-				while (Time.time <= snr1time + duration1 ) 
+				while (Time.time <= fltStepStartTime + fltStepDuration ) 
 				{						
-					GameObject.Find("P4").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+					GameObject.Find("P4").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 					yield return new WaitForSeconds (1 * Time.deltaTime);
 				}
 				
@@ -1372,13 +1372,13 @@ public class SnakesAndLadders : MonoBehaviour
 				GameObject.Find("LadderFoundSoundSource").audio.Play();
 				GameObject.Find("PlayerMoveSoundSource").audio.Play();
 				
-				snr1time = Time.time;					
+				fltStepStartTime = Time.time;					
 				tmpdown1 = new Vector3((GameObject.Find("P4").transform.position.x), GameObject.Find("P4").transform.position.y, GameObject.Find("P4").transform.position.z);					
 				tmpup1 = new Vector3(((GameObject.Find("P4").transform.position.x)+(fltPlayerMoveOffset * -1)), GameObject.Find("P4").transform.position.y, ((GameObject.Find("P4").transform.position.z)+fltPlayerMoveOffset));
 				
-				while (Time.time <= snr1time + duration1 ) 
+				while (Time.time <= fltStepStartTime + fltStepDuration ) 
 				{						
-					GameObject.Find("P4").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+					GameObject.Find("P4").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 					yield return new WaitForSeconds (1 * Time.deltaTime);
 				}
 				
@@ -1391,13 +1391,13 @@ public class SnakesAndLadders : MonoBehaviour
 				GameObject.Find("SnakeBiteSoundSource").audio.Play();
 				GameObject.Find("PlayerMoveSoundSource").audio.Play();
 				
-				snr1time = Time.time;					
+				fltStepStartTime = Time.time;					
 				tmpdown1 = new Vector3((GameObject.Find("P4").transform.position.x), GameObject.Find("P4").transform.position.y, GameObject.Find("P4").transform.position.z);					
 				tmpup1 = new Vector3(((GameObject.Find("P4").transform.position.x)+(fltPlayerMoveOffset * 2)), GameObject.Find("P4").transform.position.y, ((GameObject.Find("P4").transform.position.z)+(fltPlayerMoveOffset* -1)));
 				
-				while (Time.time <= snr1time + duration1 ) 
+				while (Time.time <= fltStepStartTime + fltStepDuration ) 
 				{						
-					GameObject.Find("P4").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+					GameObject.Find("P4").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 					yield return new WaitForSeconds (1 * Time.deltaTime);
 				}
 				
@@ -1410,13 +1410,13 @@ public class SnakesAndLadders : MonoBehaviour
 				GameObject.Find("SnakeBiteSoundSource").audio.Play();
 				GameObject.Find("PlayerMoveSoundSource").audio.Play();
 				
-				snr1time = Time.time;					
+				fltStepStartTime = Time.time;					
 				tmpdown1 = new Vector3((GameObject.Find("P4").transform.position.x), GameObject.Find("P4").transform.position.y, GameObject.Find("P4").transform.position.z);					
 				tmpup1 = new Vector3(((GameObject.Find("P4").transform.position.x)+fltPlayerMoveOffset), GameObject.Find("P4").transform.position.y, ((GameObject.Find("P4").transform.position.z)+(fltPlayerMoveOffset* -2)));
 				
-				while (Time.time <= snr1time + duration1 ) 
+				while (Time.time <= fltStepStartTime + fltStepDuration ) 
 				{						
-					GameObject.Find("P4").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+					GameObject.Find("P4").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 					yield return new WaitForSeconds (1 * Time.deltaTime);
 				}
 				
@@ -1429,13 +1429,13 @@ public class SnakesAndLadders : MonoBehaviour
 				GameObject.Find("LadderFoundSoundSource").audio.Play();
 				GameObject.Find("PlayerMoveSoundSource").audio.Play();
 				
-				snr1time = Time.time;					
+				fltStepStartTime = Time.time;					
 				tmpdown1 = new Vector3((GameObject.Find("P4").transform.position.x), GameObject.Find("P4").transform.position.y, GameObject.Find("P4").transform.position.z);					
 				tmpup1 = new Vector3(((GameObject.Find("P4").transform.position.x)+(fltPlayerMoveOffset * -2)), GameObject.Find("P4").transform.position.y, ((GameObject.Find("P4").transform.position.z)+(fltPlayerMoveOffset * 2)));
 				
-				while (Time.time <= snr1time + duration1 ) 
+				while (Time.time <= fltStepStartTime + fltStepDuration ) 
 				{						
-					GameObject.Find("P4").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+					GameObject.Find("P4").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 					yield return new WaitForSeconds (1 * Time.deltaTime);
 				}
 				
@@ -1448,13 +1448,13 @@ public class SnakesAndLadders : MonoBehaviour
 				GameObject.Find("LadderFoundSoundSource").audio.Play();
 				GameObject.Find("PlayerMoveSoundSource").audio.Play();
 				
-				snr1time = Time.time;					
+				fltStepStartTime = Time.time;					
 				tmpdown1 = new Vector3((GameObject.Find("P4").transform.position.x), GameObject.Find("P4").transform.position.y, GameObject.Find("P4").transform.position.z);					
 				tmpup1 = new Vector3(((GameObject.Find("P4").transform.position.x)+fltPlayerMoveOffset), GameObject.Find("P4").transform.position.y, ((GameObject.Find("P4").transform.position.z)+fltPlayerMoveOffset));
 				
-				while (Time.time <= snr1time + duration1 ) 
+				while (Time.time <= fltStepStartTime + fltStepDuration ) 
 				{						
-					GameObject.Find("P4").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+					GameObject.Find("P4").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 					yield return new WaitForSeconds (1 * Time.deltaTime);
 				}
 				
@@ -1467,13 +1467,13 @@ public class SnakesAndLadders : MonoBehaviour
 				GameObject.Find("SnakeBiteSoundSource").audio.Play();
 				GameObject.Find("PlayerMoveSoundSource").audio.Play();
 				
-				snr1time = Time.time;					
+				fltStepStartTime = Time.time;					
 				tmpdown1 = new Vector3((GameObject.Find("P4").transform.position.x), GameObject.Find("P4").transform.position.y, GameObject.Find("P4").transform.position.z);					
 				tmpup1 = new Vector3(((GameObject.Find("P4").transform.position.x)+(fltPlayerMoveOffset* -3)), GameObject.Find("P4").transform.position.y, ((GameObject.Find("P4").transform.position.z)+(fltPlayerMoveOffset* -3)));
 				
-				while (Time.time <= snr1time + duration1 ) 
+				while (Time.time <= fltStepStartTime + fltStepDuration ) 
 				{						
-					GameObject.Find("P4").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-snr1time)/duration1);						
+					GameObject.Find("P4").transform.position = Vector3.Lerp (tmpdown1, tmpup1, (Time.time-fltStepStartTime)/fltStepDuration);						
 					yield return new WaitForSeconds (1 * Time.deltaTime);
 				}
 				
@@ -1489,7 +1489,7 @@ public class SnakesAndLadders : MonoBehaviour
 				intP4Score = 64;
 			}
 			intDiceValue = 0;			
-			yield return new WaitForSeconds (duration1);			
+			yield return new WaitForSeconds (fltStepDuration);			
 			// Player 4 is last in the round. State 21 makes Update start a new round with
 			// GameState1, on the next frame rather than inside this coroutine.
 			intGameState = 21;
