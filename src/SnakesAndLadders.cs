@@ -291,8 +291,7 @@ public class SnakesAndLadders : MonoBehaviour
 			
 			GameObject.Find("DiceClickSoundSource").audio.Play();
 			
-			Vector3 diff = new Vector3(0,0,0);
-			diff = GameObject.Find("Die").rigidbody.position - GameObject.Find("DieAtma").transform.position;
+			Vector3 diff = GameObject.Find("Die").rigidbody.position - GameObject.Find("DieAtma").transform.position;
 			diff.Normalize();
 			
 			// The push points away from DieAtma. The torques about each axis are random, with at
@@ -468,8 +467,7 @@ public class SnakesAndLadders : MonoBehaviour
 		
 		GameObject.Find("DiceClickSoundSource").audio.Play();
 		
-		Vector3 diff = new Vector3(0,0,0);
-		diff = GameObject.Find("Die").rigidbody.position - GameObject.Find("DieAtma").transform.position;
+		Vector3 diff = GameObject.Find("Die").rigidbody.position - GameObject.Find("DieAtma").transform.position;
 		diff.Normalize();
 		
 		GameObject.Find("Die").rigidbody.AddForce(diff * -1821);
